@@ -3,7 +3,7 @@
 # FastCGI server.
 set -e
 cd "$(dirname "$0")"
-dotnet build 003_Lession6Ioc/Lession6Ioc.csproj
-fastcgi-mono-server4 /applications=/:"$PWD/003_Lession6Ioc/src" /socket=tcp:127.0.0.1:9000 &
+dotnet build Lession6Ioc/Lession6Ioc.csproj
+fastcgi-mono-server4 /applications=/:"$PWD/Lession6Ioc/src" /socket=tcp:127.0.0.1:9000 &
 trap 'kill $!' EXIT INT TERM
-nginx -p 003_Lession6Ioc/ -c nginx.conf -e stderr -g 'daemon off;'
+nginx -p Lession6Ioc/ -c nginx.conf -e stderr -g 'daemon off;'

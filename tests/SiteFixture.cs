@@ -20,8 +20,8 @@ namespace Tests
         public SiteFixture()
         {
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../"));
-            fastCgi = Start("fastcgi-mono-server4", "/applications=/:" + root + "003_Lession6Ioc/src /socket=tcp:127.0.0.1:9000");
-            nginx = Start("nginx", "-p " + root + "003_Lession6Ioc/ -c nginx.conf -e stderr -g \"daemon off; master_process off;\"");
+            fastCgi = Start("fastcgi-mono-server4", "/applications=/:" + root + "Lession6Ioc/src /socket=tcp:127.0.0.1:9000");
+            nginx = Start("nginx", "-p " + root + "Lession6Ioc/ -c nginx.conf -e stderr -g \"daemon off; master_process off;\"");
             using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
             {
                 for (int tries = 1; Page == null; tries++)
