@@ -58,8 +58,8 @@ namespace Lession6Ioc
         private void ConstructorInjection()
         {
             IApplicationContext ctx = ContextRegistry.GetContext();
-            PersonDao log = ctx.GetObject("PersonDao") as PersonDao;
-            Response.Write("<br/>" + log.ToString());
+            PersonDao personDao = ctx.GetObject("PersonDao") as PersonDao;
+            Response.Write("<br/>" + personDao.ToString());
         }
 
         /// <summary>
@@ -70,28 +70,28 @@ namespace Lession6Ioc
             IApplicationContext ctx = ContextRegistry.GetContext();
             // Fetches the same "PersonDao" object as the constructor demo; whether it is a new
             // instance or the same one depends on the object's scope in the configuration.
-            PersonDao log = ctx.GetObject("PersonDao") as PersonDao;
-            foreach (Domain.Person per in log.Persons)
+            PersonDao personDao = ctx.GetObject("PersonDao") as PersonDao;
+            foreach (Domain.Person per in personDao.Persons)
             {
                 Response.Write("<br/>采访人：" + per.Name + " &nbsp;性别：" + per.Sex);             
             }
             // Reused as a scratch buffer for both lists; it must be cleared before the hobbies
             // loop or the work days would be printed again.
             string workDays=string.Empty;
-            foreach (string workDay in log.WeekWorkDay)
+            foreach (string workDay in personDao.WeekWorkDay)
             {
                 workDays = workDays + workDay + " &nbsp;";
             }
             Response.Write("<br/>&nbsp;&nbsp;每周在" + workDays + "工作");
             workDays = string.Empty;
-            foreach (object hobby in log.Hobbys)
+            foreach (object hobby in personDao.Hobbys)
             {
                 workDays = workDays + hobby + "&nbsp;";
             }
             Response.Write("<br/>&nbsp;&nbsp;爱好为" + workDays);
             Response.Write("<br/>集合的key值和value值如下：");
             // The cast throws if DicGrade is not a generic string-keyed dictionary at runtime.
-            foreach (KeyValuePair<string,object> keyValue in (IDictionary<string, object>)log.DicGrade)
+            foreach (KeyValuePair<string,object> keyValue in (IDictionary<string, object>)personDao.DicGrade)
             {
                 Response.Write( "<br/> key：" + keyValue.Key + " Value:" + keyValue.Value);
             }
@@ -104,10 +104,10 @@ namespace Lession6Ioc
         {
             Response.Write("<br/>查询方法：");
             IApplicationContext ctx = ContextRegistry.GetContext();
-            ObjectFactory log = ctx.GetObject("objectFactory") as ObjectFactory;
+            ObjectFactory objectFactory = ctx.GetObject("objectFactory") as ObjectFactory;
             // The returned object comes from the container's configuration rather than being
             // created in ObjectFactory's own code.
-            Response.Write("<br/>" + log.CreatePersonDao().InjectionFunc());
+            Response.Write("<br/>" + objectFactory.CreatePersonDao().InjectionFunc());
 
             Response.Write("<br/>替换方法：");
             UserDao userDao = ctx.GetObject("userDao") as UserDao;
