@@ -90,8 +90,7 @@ namespace Lession6Ioc
             }
             Response.Write("<br/>&nbsp;&nbsp;爱好为" + workDays);
             Response.Write("<br/>集合的key值和value值如下：");
-            // The cast throws if DicGrade is not a generic string-keyed dictionary at runtime.
-            foreach (KeyValuePair<string,object> keyValue in (IDictionary<string, object>)personDao.DicGrade)
+            foreach (KeyValuePair<string,object> keyValue in personDao.DicGrade)
             {
                 Response.Write( "<br/> key：" + keyValue.Key + " Value:" + keyValue.Value);
             }
