@@ -16,8 +16,7 @@ namespace Service.Implement
         {
             // Tool must be set before Work is called; a null Tool throws NullReferenceException
             // here.
-            string sResult = Tool.UseTool();
-            return "现代工人: " + sResult;
+            return "现代工人: " + Tool.UseTool();
         }
     }
 }
